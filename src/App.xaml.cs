@@ -47,7 +47,7 @@ namespace SilverlightApplication2
                 String errorMsg = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
                 // Double quotes would end the script string literal early, and raw line breaks are
                 // not allowed inside it.
-                errorMsg = errorMsg.Replace('"', '\'').Replace("\r\n", @"\n");
+                errorMsg = errorMsg.Replace('"', '\'').Replace(Environment.NewLine, @"\n");
 
                 // Raising the error in the page's script puts the message on the browser's error
                 // channel.
